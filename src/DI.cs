@@ -1,0 +1,43 @@
+using System.Web;
+using System.Web.Compilation;
+using System.Web.Mvc;
+using System.Web.Routing;
+using StructureMap;
+using StructureMap.Configuration.DSL;
+using Microsoft.Practices.Unity;
+using myFinance.Web.Controllers;
+using myFinance.Services;
+using myFinance.Domain;
+using myFinance.Domain.Data;
+
+namespace myFinance.Web
+{
+    public static class Bootstrapper
+    {
+        public static void ConfigureStructureMap()
+        {
+            StructureMapConfiguration.AddRegistry(new myFinance.Domain.DBServiceRegistry());
+            StructureMapConfiguration.AddRegistry(new DInjRegistry());
+        }
+        public static void ConfigureUnityContainer()
+        {
+            IUnityContainer _container = new UnityContainer();
+            _container.RegisterType<myFinanceData, myFinanceData>(new HttpContextLifetimeManager<myFinanceData>());
+            _container.RegisterType<ICategoryRepository, CategoryRepository>(new HttpContextLifetimeManager<ICategoryRepository>());
+            _container.RegisterType<ICategoryService, CategoryService>(new HttpContextLifetimeManager<ICategoryService>());
+
+            ControllerBuilder.Current.SetControllerFactory(new UnityControllerFactory(_container));
+        }
+    }
+
+
+
+    public class DInjRegistry : Registry
+    {
+        protected override void configure()
+        {
+            ForRequestedType<ICategoryRepository>().TheDefaultIsConcreteType<CategoryRepository>();
+            ForRequestedType<ICategoryService>().TheDefaultIsConcreteType<CategoryService>();
+        }
+    }
+}
