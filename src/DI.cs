@@ -4,7 +4,7 @@ using System.Web.Mvc;
 using System.Web.Routing;
 using StructureMap;
 using StructureMap.Configuration.DSL;
-using Microsoft.Practices.Unity;
+using Unity;
 using myFinance.Web.Controllers;
 using myFinance.Services;
 using myFinance.Domain;
@@ -34,10 +34,10 @@ namespace myFinance.Web
 
     public class DInjRegistry : Registry
     {
-        protected override void configure()
+        public DInjRegistry()
         {
-            ForRequestedType<ICategoryRepository>().TheDefaultIsConcreteType<CategoryRepository>();
-            ForRequestedType<ICategoryService>().TheDefaultIsConcreteType<CategoryService>();
+            For<ICategoryRepository>().Use<CategoryRepository>();
+            For<ICategoryService>().Use<CategoryService>();
         }
     }
 }

@@ -42,7 +42,7 @@ namespace myFinance.Web.Controllers
 
             EnsureValidations(category);
 
-            if (ModelState.Count > 0)
+            if (!ModelState.IsValid)
             {
                 return View("SaveCategory");
             }
@@ -71,11 +71,11 @@ namespace myFinance.Web.Controllers
             {
                 ModelState.AddModelError("Name", "Name should be specified");
             }
-            if (string.IsNullOrEmpty(category.Name))
+            if (string.IsNullOrEmpty(category.Description))
             {
                 ModelState.AddModelError("Description", "Description should be specified");
             }
-            if (string.IsNullOrEmpty(category.Name))
+            if (string.IsNullOrEmpty(category.CategoryType))
             {
                 ModelState.AddModelError("CategoryType", "CategoryType should be specified");
             }

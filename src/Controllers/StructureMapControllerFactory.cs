@@ -9,7 +9,7 @@ namespace myFinance.Web.Controllers
 {
     public class StructureMapControllerFactory: DefaultControllerFactory
     {
-        protected override IController GetControllerInstance(Type controllerType)
+        protected override IController GetControllerInstance(RequestContext requestContext, Type controllerType)
         {
             try
             {

@@ -2,7 +2,7 @@ using System;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
-using Microsoft.Practices.Unity;
+using Unity;
 using myFinance.Services;
 
 namespace myFinance.Web.Controllers
@@ -16,7 +16,7 @@ namespace myFinance.Web.Controllers
             this.container = container;
         }
 
-        protected override IController GetControllerInstance(Type controllerType)
+        protected override IController GetControllerInstance(RequestContext requestContext, Type controllerType)
         {
             try
             {

@@ -1,0 +1,6 @@
+CREATE TABLE Category (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Name TEXT NOT NULL,
+    Description TEXT NOT NULL,
+    CategoryType TEXT NOT NULL
+);

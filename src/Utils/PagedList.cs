@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+
+namespace myFinance.Utils
+{
+    public class PagedList<T> : List<T>
+    {
+        public PagedList(IEnumerable<T> items, int pageIndex, int pageSize, int totalCount)
+            : base(items)
+        {
+            PageIndex = pageIndex;
+            HasNextPage = (pageIndex + 1) * pageSize < totalCount;
+        }
+
+        public int PageIndex { get; private set; }
+        public bool HasNextPage { get; private set; }
+
+        public bool HasPreviousPage
+        {
+            get { return PageIndex > 0; }
+        }
+    }
+}

@@ -1,0 +1,18 @@
+<%@ Page Language="C#" MasterPageFile="~/Views/Shared/myFinance.Master" Inherits="myFinance.Web.Views.Category.List" %>
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">
+    <h2>Categories</h2>
+    <table>
+        <tr><th>Name</th><th>Description</th><th>Type</th><th></th></tr>
+        <% foreach (var category in Model) { %>
+        <tr>
+            <td><%: category.Name %></td>
+            <td><%: category.Description %></td>
+            <td><%: category.CategoryType %></td>
+            <td><%= Html.ActionLink("Edit", "Edit", new { id = category.ID }) %> <%= Html.ActionLink("Delete", "Delete", new { id = category.ID }) %></td>
+        </tr>
+        <% } %>
+    </table>
+    <% if (Model.HasPreviousPage) { %><%= Html.ActionLink("Previous", "List", new { page = Model.PageIndex - 1 }) %><% } %>
+    <% if (Model.HasNextPage) { %><%= Html.ActionLink("Next", "List", new { page = Model.PageIndex + 1 }) %><% } %>
+    <p><%= Html.ActionLink("Add", "Add") %></p>
+</asp:Content>
