@@ -25,6 +25,7 @@ namespace myFinance.Web
             _container.RegisterType<myFinanceData, myFinanceData>(new HttpContextLifetimeManager<myFinanceData>());
             _container.RegisterType<ICategoryRepository, CategoryRepository>(new HttpContextLifetimeManager<ICategoryRepository>());
             _container.RegisterType<ICategoryService, CategoryService>(new HttpContextLifetimeManager<ICategoryService>());
+            _container.RegisterType<IFormsAuthentication, FormsAuthenticationService>();
 
             ControllerBuilder.Current.SetControllerFactory(new UnityControllerFactory(_container));
         }
@@ -38,6 +39,7 @@ namespace myFinance.Web
         {
             For<ICategoryRepository>().Use<CategoryRepository>();
             For<ICategoryService>().Use<CategoryService>();
+            For<IFormsAuthentication>().Use<FormsAuthenticationService>();
         }
     }
 }

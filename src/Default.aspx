@@ -1,1 +1,1 @@
-<%@ Page Language="C#" Inherits="myFinance.Web._Default" %>
+<%@ Page Inherits="myFinance.Web._Default" %>

@@ -1,1 +1,1 @@
-<%@ Application Language="C#" Inherits="myFinance.Web.MvcApplication" %>
+<%@ Application Inherits="myFinance.Web.MvcApplication" %>

@@ -1,6 +1,7 @@
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
+using System.Web.Security;
 
 namespace myFinance.Web
 {
@@ -10,6 +11,10 @@ namespace myFinance.Web
         {
             RouteTable.Routes.MapRoute("Default", "{controller}/{action}/{id}", new { controller = "Home", action = "Index", id = "" });
             Bootstrapper.ConfigureUnityContainer();
+            Membership.ValidatingPassword += delegate(object sender, ValidatePasswordEventArgs e)
+            {
+                e.Cancel = e.Password.Length < Membership.MinRequiredPasswordLength;
+            };
         }
     }
 }

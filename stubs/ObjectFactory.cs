@@ -1,5 +1,4 @@
-// Stand-in for StructureMap 2's static ObjectFactory and StructureMapConfiguration,
-// which StructureMap 4 no longer has: both hand on to one StructureMap 4 Container.
+// Stand-in for StructureMap 2's static ObjectFactory and StructureMapConfiguration: a StructureMap 4 Container.
 using System;
 
 namespace StructureMap

@@ -1,6 +1,9 @@
-CREATE TABLE Category (
-    ID INTEGER PRIMARY KEY AUTOINCREMENT,
-    Name TEXT NOT NULL,
-    Description TEXT NOT NULL,
-    CategoryType TEXT NOT NULL
+CREATE TABLE Category (ID INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT, Description TEXT, CategoryType TEXT);
+CREATE TABLE Users (
+    pId GUID PRIMARY KEY, Username TEXT, ApplicationName TEXT, Email TEXT, Comment TEXT,
+    Password TEXT, PasswordQuestion TEXT, PasswordAnswer TEXT, IsApproved BOOLEAN,
+    LastActivityDate DATETIME, LastLoginDate DATETIME, LastPasswordChangedDate DATETIME, CreationDate DATETIME,
+    IsLockedOut BOOLEAN, LastLockedOutDate DATETIME,
+    FailedPasswordAttemptCount INTEGER, FailedPasswordAttemptWindowStart DATETIME,
+    FailedPasswordAnswerAttemptCount INTEGER, FailedPasswordAnswerAttemptWindowStart DATETIME
 );

@@ -8,15 +8,12 @@ namespace myFinance.Utils
             : base(items)
         {
             PageIndex = pageIndex;
+            HasPreviousPage = pageIndex > 0;
             HasNextPage = (pageIndex + 1) * pageSize < totalCount;
         }
 
         public int PageIndex { get; private set; }
+        public bool HasPreviousPage { get; private set; }
         public bool HasNextPage { get; private set; }
-
-        public bool HasPreviousPage
-        {
-            get { return PageIndex > 0; }
-        }
     }
 }

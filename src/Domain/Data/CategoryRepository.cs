@@ -16,7 +16,6 @@ namespace myFinance.Domain.Data
 
     public class CategoryRepository : ICategoryRepository
     {
-        private const string Select = "SELECT ID, Name, Description, CategoryType FROM Category ";
         private myFinanceData _data;
 
         public CategoryRepository(myFinanceData data)
@@ -26,7 +25,7 @@ namespace myFinance.Domain.Data
 
         public List<Category> GetCategories(int page, int pageSize)
         {
-            return Query(Select + "ORDER BY ID LIMIT @p0 OFFSET @p1", pageSize, page * pageSize);
+            return Query("SELECT * FROM Category ORDER BY ID LIMIT @p0 OFFSET @p1", pageSize, page * pageSize);
         }
 
         public int Count()
@@ -36,7 +35,7 @@ namespace myFinance.Domain.Data
 
         public Category Read(int id)
         {
-            return Query(Select + "WHERE ID = @p0", id).FirstOrDefault();
+            return Query("SELECT * FROM Category WHERE ID = @p0", id).FirstOrDefault();
         }
 
         public void Save(Category category)

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Views/Shared/myFinance.Master" Inherits="myFinance.Web.Views.Category.List" %>
+<%@ Page Inherits="myFinance.Web.Views.Category.List" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
     <h2>Categories</h2>
     <table>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Views/Shared/myFinance.Master" Inherits="myFinance.Web.Views.Category.SaveCategory" %>
+<%@ Page Inherits="myFinance.Web.Views.Category.SaveCategory" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
     <% using (Html.BeginForm("Save", "Category")) { %>
         <%= Html.Hidden("CID", Model != null ? Model.ID.ToString() : Request.Form["CID"]) %>

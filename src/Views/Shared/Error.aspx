@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Views/Shared/myFinance.Master" Inherits="myFinance.Web.Views.Shared.Error" %>
+<%@ Page Inherits="myFinance.Web.Views.Shared.Error" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
     <h2>Sorry, an error occurred while processing your request.</h2>
 </asp:Content>
