@@ -1,6 +1,6 @@
 <%@ Control Inherits="myFinance.Web.Views.Shared.LoginUserControl" %>
 <% if (Request.IsAuthenticated) { %>
-    <p>Welcome <b><%: Page.User.Identity.Name %></b>! [ <%= Html.ActionLink("Change password", "ChangePassword", "Account") %> | <%= Html.ActionLink("Log out", "Logout", "Account") %> ]</p>
+    <p>Welcome <b><%: Page.User.Identity.Name %></b>! [ <%= Html.ActionLink("Log out", "Logout", "Account") %> ]</p>
 <% } else { %>
     <p>[ <%= Html.ActionLink("Log in", "Login", "Account") %> ]</p>
 <% } %>
