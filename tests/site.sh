@@ -38,7 +38,8 @@ ok "edit shows the category" '[ "$(get /Category/Edit/1 | grep -c -e "value=\"1\
 ok "edit updates" '[ "$(status /Category/Save "CID=1&${form/=a/=Rent}")" = "$list" ] && get /Category/List | grep -q Rent && [ "$(rows)" = 1 ]'
 for i in $(seq 10); do status /Category/Save "$form" > /dev/null; done
 ok "list pages by 10" '[ "$(rows)" = 10 ] && get /Category/List | grep -q "page=1\">Next" && [ "$(rows ?page=1)" = 1 ] && get "/Category/List?page=1" | grep -q "page=0\">Previous"'
-ok "delete" '[ "$(status /Category/Delete/1)" = "$list" ] && ! get /Category/List | grep -q Rent'
+token=$(get /Category/List | grep -oP -m1 '[^"]*(?=" /><input)')
+ok "delete needs a post with the token" '[ "$(status /Category/Delete/1)" = "404 " ] && [ "$(status /Category/Delete/1 "__RequestVerificationToken=$token")" = "$list" ] && ! get /Category/List | grep -q Rent'
 ok "about" 'get /Home/About | grep -q "<h2>About Page"'
 
 out='get /Home/About | grep -q "Login\">Log in"'

@@ -58,7 +58,7 @@ namespace myFinance.Web.Controllers
             return RedirectToAction("List");
         }
 
-        [AcceptVerbs(HttpVerbs.Get)]
+        [AcceptVerbs(HttpVerbs.Post), ValidateAntiForgeryToken]
         public ActionResult Delete(int id)
         {
             _categoryService.Delete(id);

@@ -31,9 +31,9 @@ namespace myFinance.Web.Controllers
 
                 return container.Resolve(controllerType) as IController;
             }
-            catch
+            catch (ArgumentNullException)
             {
-                return null;
+                return base.GetControllerInstance(requestContext, controllerType);
             }
         }
     }

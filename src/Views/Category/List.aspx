@@ -8,7 +8,7 @@
             <td><%: category.Name %></td>
             <td><%: category.Description %></td>
             <td><%: category.CategoryType %></td>
-            <td><%= Html.ActionLink("Edit", "Edit", new { id = category.ID }) %> <%= Html.ActionLink("Delete", "Delete", new { id = category.ID }) %></td>
+            <td><%= Html.ActionLink("Edit", "Edit", new { id = category.ID }) %> <% using (Html.BeginForm("Delete", "Category", new { id = category.ID })) { %><%= Html.AntiForgeryToken() %><input type="submit" value="Delete" /><% } %></td>
         </tr>
         <% } %>
     </table>
