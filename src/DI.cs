@@ -21,13 +21,13 @@ namespace myFinance.Web
         }
         public static void ConfigureUnityContainer()
         {
-            IUnityContainer _container = new UnityContainer();
-            _container.RegisterType<myFinanceData, myFinanceData>(new HttpContextLifetimeManager<myFinanceData>());
-            _container.RegisterType<ICategoryRepository, CategoryRepository>(new HttpContextLifetimeManager<ICategoryRepository>());
-            _container.RegisterType<ICategoryService, CategoryService>(new HttpContextLifetimeManager<ICategoryService>());
-            _container.RegisterType<IFormsAuthentication, FormsAuthenticationService>();
+            IUnityContainer container = new UnityContainer();
+            container.RegisterType<myFinanceData, myFinanceData>(new HttpContextLifetimeManager<myFinanceData>());
+            container.RegisterType<ICategoryRepository, CategoryRepository>(new HttpContextLifetimeManager<ICategoryRepository>());
+            container.RegisterType<ICategoryService, CategoryService>(new HttpContextLifetimeManager<ICategoryService>());
+            container.RegisterType<IFormsAuthentication, FormsAuthenticationService>();
 
-            ControllerBuilder.Current.SetControllerFactory(new UnityControllerFactory(_container));
+            ControllerBuilder.Current.SetControllerFactory(new UnityControllerFactory(container));
         }
     }
 
